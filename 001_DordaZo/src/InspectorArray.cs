@@ -120,9 +120,9 @@ namespace DordaZo
 				T val2 = this.array[this.inspectorDownItem];
 				this.array[this.inspectorDownItem] = this.array[this.inspectorDownItem + 1];
 				this.array[this.inspectorDownItem + 1] = val2;
-				this.inspectorDownItem = -1;
 				flag = true;
 			}
+			this.inspectorDownItem = -1;
 			if (this.inspectorAddItem)
 			{
 				this.AddItem();

@@ -1,0 +1,151 @@
+// Stands in for the Unity engine, which cannot run here: what this project calls and the engine fills in.
+using System;
+using System.Collections.Generic;
+using System.Reflection;
+
+namespace UnityEngine
+{
+	public class Component
+	{
+		// As the engine runs Update each frame.
+		public void SendMessage(string methodName)
+		{
+			GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).Invoke(this, null);
+		}
+	}
+
+	public class MonoBehaviour : Component
+	{
+	}
+
+	public class Texture2D
+	{
+	}
+
+	public class PropertyAttribute : Attribute
+	{
+	}
+
+	public struct Vector2
+	{
+		public float x, y;
+	}
+
+	public struct Vector3
+	{
+		public float x, y, z;
+
+		public Vector3(float x, float y, float z)
+		{
+			this.x = x;
+			this.y = y;
+			this.z = z;
+		}
+
+		public float[] Axes()
+		{
+			return new[] { x, y, z };
+		}
+	}
+
+	public struct Ray
+	{
+		public Vector3 origin, direction;
+	}
+
+	// A plain camera at the origin looking along +z, one world unit a pixel.
+	public class Camera
+	{
+		public Ray ScreenPointToRay(Vector3 position)
+		{
+			return new Ray { origin = position, direction = new Vector3(0, 0, 1) };
+		}
+	}
+
+	public enum TouchPhase
+	{
+		Began,
+		Ended
+	}
+
+	public struct Touch
+	{
+		public Vector2 position;
+		public TouchPhase phase;
+	}
+
+	public static class Input
+	{
+		public static List<Touch> touches = new List<Touch>();
+
+		public static int touchCount
+		{
+			get { return touches.Count; }
+		}
+
+		public static Touch GetTouch(int index)
+		{
+			return touches[index];
+		}
+	}
+
+	// A scene object with a box collider.
+	public class Transform
+	{
+		public string name;
+		public Vector3 position, size;
+	}
+
+	public struct RaycastHit
+	{
+		public Transform transform;
+	}
+
+	public static class Physics
+	{
+		public static List<Transform> colliders = new List<Transform>();
+
+		public static bool Raycast(Ray ray, out RaycastHit hit)
+		{
+			hit = new RaycastHit();
+			float nearest = float.MaxValue;
+			float[] origin = ray.origin.Axes(), direction = ray.direction.Axes();
+			foreach (Transform collider in colliders)
+			{
+				float[] centre = collider.position.Axes(), size = collider.size.Axes();
+				float enter = 0, exit = float.MaxValue;
+				for (int i = 0; i < 3; i++)
+				{
+					float a = (centre[i] - size[i] / 2 - origin[i]) / direction[i];
+					float b = (centre[i] + size[i] / 2 - origin[i]) / direction[i];
+					enter = Math.Max(enter, Math.Min(a, b));
+					exit = Math.Min(exit, Math.Max(a, b));
+				}
+				if (enter <= exit && enter < nearest)
+				{
+					nearest = enter;
+					hit.transform = collider;
+				}
+			}
+			return hit.transform != null;
+		}
+	}
+
+	public static class Application
+	{
+		public static void LoadLevel(string name)
+		{
+			Console.WriteLine("LoadLevel " + name);
+		}
+
+		public static void Quit()
+		{
+			Console.WriteLine("Quit");
+		}
+
+		public static void OpenURL(string url)
+		{
+			Console.WriteLine("OpenURL " + url);
+		}
+	}
+}
