@@ -41,16 +41,11 @@ namespace UnityEngine
 			this.y = y;
 			this.z = z;
 		}
-
-		public float[] Axes()
-		{
-			return new[] { x, y, z };
-		}
 	}
 
 	public struct Ray
 	{
-		public Vector3 origin, direction;
+		public Vector3 origin;
 	}
 
 	// A plain camera at the origin looking along +z, one world unit a pixel.
@@ -58,7 +53,7 @@ namespace UnityEngine
 	{
 		public Ray ScreenPointToRay(Vector3 position)
 		{
-			return new Ray { origin = position, direction = new Vector3(0, 0, 1) };
+			return new Ray { origin = position };
 		}
 	}
 
@@ -105,28 +100,10 @@ namespace UnityEngine
 	{
 		public static List<Transform> colliders = new List<Transform>();
 
+		// The camera's rays run along +z: a ray hits the first box that holds its x and y.
 		public static bool Raycast(Ray ray, out RaycastHit hit)
 		{
-			hit = new RaycastHit();
-			float nearest = float.MaxValue;
-			float[] origin = ray.origin.Axes(), direction = ray.direction.Axes();
-			foreach (Transform collider in colliders)
-			{
-				float[] centre = collider.position.Axes(), size = collider.size.Axes();
-				float enter = 0, exit = float.MaxValue;
-				for (int i = 0; i < 3; i++)
-				{
-					float a = (centre[i] - size[i] / 2 - origin[i]) / direction[i];
-					float b = (centre[i] + size[i] / 2 - origin[i]) / direction[i];
-					enter = Math.Max(enter, Math.Min(a, b));
-					exit = Math.Min(exit, Math.Max(a, b));
-				}
-				if (enter <= exit && enter < nearest)
-				{
-					nearest = enter;
-					hit.transform = collider;
-				}
-			}
+			hit = new RaycastHit { transform = colliders.Find(c => Math.Abs(ray.origin.x - c.position.x) <= c.size.x / 2 && Math.Abs(ray.origin.y - c.position.y) <= c.size.y / 2) };
 			return hit.transform != null;
 		}
 	}
