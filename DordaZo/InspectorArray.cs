@@ -98,38 +98,38 @@ namespace DordaZo
 		/// </summary>
 		public override bool InspectorUpdate()
 		{
-			bool flag = false;
+			bool applied = false;
 			if (this.inspectorRemoveItem != -1)
 			{
 				this.RemoveItem(this.inspectorRemoveItem);
 				this.inspectorRemoveItem = -1;
-				flag = true;
+				applied = true;
 			}
 			// Index 0 cannot move up.
 			if (this.inspectorUpItem > 0)
 			{
-				T val = this.array[this.inspectorUpItem];
+				T item = this.array[this.inspectorUpItem];
 				this.array[this.inspectorUpItem] = this.array[this.inspectorUpItem - 1];
-				this.array[this.inspectorUpItem - 1] = val;
+				this.array[this.inspectorUpItem - 1] = item;
 				this.inspectorUpItem = -1;
-				flag = true;
+				applied = true;
 			}
 			// The last item cannot move down.
 			if (this.inspectorDownItem >= 0 && this.inspectorDownItem < this.array.Length - 1)
 			{
-				T val2 = this.array[this.inspectorDownItem];
+				T item = this.array[this.inspectorDownItem];
 				this.array[this.inspectorDownItem] = this.array[this.inspectorDownItem + 1];
-				this.array[this.inspectorDownItem + 1] = val2;
-				flag = true;
+				this.array[this.inspectorDownItem + 1] = item;
+				applied = true;
 			}
 			this.inspectorDownItem = -1;
 			if (this.inspectorAddItem)
 			{
 				this.AddItem();
 				this.inspectorAddItem = false;
-				flag = true;
+				applied = true;
 			}
-			return flag;
+			return applied;
 		}
 
 		public T AddItem()
