@@ -25,8 +25,7 @@ namespace DordaZo
 		{
 			// Walks the array held when enumeration starts. AddItem and RemoveItem swap in a new
 			// array, so edits made mid-loop are not seen.
-			T[] array = this.array;
-			foreach (T item in array)
+			foreach (T item in this.array)
 			{
 				yield return item;
 			}
@@ -34,8 +33,7 @@ namespace DordaZo
 
 		IEnumerator IEnumerable.GetEnumerator()
 		{
-			T[] array = this.array;
-			foreach (T item in array)
+			foreach (T item in this.array)
 			{
 				yield return item;
 			}
