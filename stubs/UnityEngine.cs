@@ -5,17 +5,13 @@ using System.Reflection;
 
 namespace UnityEngine
 {
-	public class Component
+	public class MonoBehaviour
 	{
 		// As the engine runs Update each frame.
 		public void SendMessage(string methodName)
 		{
-			GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).Invoke(this, null);
+			GetType().GetMethod(methodName, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(this, null);
 		}
-	}
-
-	public class MonoBehaviour : Component
-	{
 	}
 
 	public class Texture2D
